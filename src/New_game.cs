@@ -39,9 +39,6 @@ public int bullet;
 	// Use this for initialization
 	void Start () {
 
-// Casting this to int truncates 0.5 to 0, so weapons 4 and 8 end up with bullet = 0.
-float random_wind =0.5f;
-
 		// Looked up by object name, so an object called "ScriptControl" carrying Game_control must
 		// be in the scene when Start runs.
 		script_control = (Game_control)GameObject.Find("ScriptControl").GetComponent("Game_control");
@@ -370,7 +367,7 @@ script_control.Gravity=3;
 script_control.Linear_offset.x=0.3f; 
 script_control.Linear_offset.y=0.3f; 
 script_control.angular_spread = 2 ;
-bullet =(int)random_wind;
+bullet =0;
 }
 else if (Weapon==5) {
 
@@ -414,7 +411,7 @@ script_control.Linear_offset.x=0;
 script_control.Linear_offset.y=0; 
 // Weapons 8 and 9 use 1000 here, the same value arcade mode forces on every weapon.
 script_control.angular_spread = 1000f ;
-bullet =(int)random_wind;
+bullet =0;
 }
 else if (Weapon==9) {
 	
